@@ -20,7 +20,7 @@ namespace DataConvertHelper
         public static bool[] WordToBits(short value)
         {
             bool[] flags = new bool[16];
-            for (int i = 0; i < 0x10; i++)
+            for (int i = 0; i < flags.Length; i++)
             {
                 flags[i] = (value >> i & 1) == 1;
             }
