@@ -42,23 +42,23 @@ namespace DataConvertHelper
         /// </summary>
         public static byte[] ShortToByteArray(short SetValue, DataFormat dataFormat = DataFormat.ABCD)
         {
-            byte[] bs = BitConverter.GetBytes(SetValue);
-            byte[] array2 = new byte[2];
+            byte[] bytes = BitConverter.GetBytes(SetValue);
+            byte[] result = new byte[2];
             switch (dataFormat)
             {
                 case DataFormat.ABCD:
                 case DataFormat.CDAB:
-                    array2[0] = bs[1];
-                    array2[1] = bs[0];
+                    result[0] = bytes[1];
+                    result[1] = bytes[0];
                     break;
                 case DataFormat.BADC:
                 case DataFormat.DCBA:
                     // Keeps the platform order from BitConverter, which is little-endian on x86
                     // and x64.
-                    array2 = bs;
+                    result = bytes;
                     break;
             }
-            return array2;
+            return result;
         }
 
         public static string ByteArrayToString(byte[] source, int start, int count)
@@ -71,9 +71,9 @@ namespace DataConvertHelper
         /// </summary>
         public static int IntArrayToDint(short[] a)
         {
-            int num = Convert.ToInt32(a[1]) << 16;
-            int num2 = Convert.ToInt32(a[0]) & 0xFFFF;
-            return num | num2;
+            int high = Convert.ToInt32(a[1]) << 16;
+            int low = Convert.ToInt32(a[0]) & 0xFFFF;
+            return high | low;
         }
         /// <summary>
         /// Reverses IntArrayToDint on a little-endian platform: element 0 receives the low word,
@@ -82,16 +82,16 @@ namespace DataConvertHelper
         public static short[] DIntToIntArray(int a)
         {
             byte[] array = BitConverter.GetBytes(a);
-            short[] array2 = new short[2];
+            short[] words = new short[2];
             if (array != null)
             {
-                array2[0] = BitConverter.ToInt16(array, 0);
+                words[0] = BitConverter.ToInt16(array, 0);
             }
             if (array.Length > 2)
             {
-                array2[1] = BitConverter.ToInt16(array, 2);
+                words[1] = BitConverter.ToInt16(array, 2);
             }
-            return array2;
+            return words;
         }
     }
 }
